@@ -83,6 +83,24 @@ namespace Obsalin
         {
             Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
         }
+        private void FrmGratkaPlSetting_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            var cfg = Session.Cfg;
+            cfg.Username = Username.Text;
+            cfg.IntervalListMin = ToInt(IntervalListMin, cfg.IntervalListMin);
+            cfg.IntervalListMax = ToInt(IntervalListMax, cfg.IntervalListMax);
+            cfg.IntervalNextPageMin = ToInt(IntervalNextPageMin, cfg.IntervalNextPageMin);
+            cfg.IntervalNextPageMax = ToInt(IntervalNextPageMax, cfg.IntervalNextPageMax);
+            cfg.IntervalDetailMin = ToInt(IntervalDetailMin, cfg.IntervalDetailMin);
+            cfg.IntervalDetailMax = ToInt(IntervalDetailMax, cfg.IntervalDetailMax);
+            cfg.FilterUrls = FilterUrls.Text;
+        }
+
+        private static int ToInt(UITextBox box, int old)
+        {
+            return int.TryParse(box.Text, out var value) ? value : old;
+        }
+
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
         {
             if (SdhInit) SetFilterPhoneInitial();
