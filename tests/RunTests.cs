@@ -27,6 +27,8 @@ public class RunTests
         var plugin = Site.Plugin("1");
         var session = plugin.FrmPlugin.Session;
         var button = plugin.FrmPlugin.Get<Button>("BtnProses");
+        var saved = Path.Combine(Application.StartupPath, "C1.json");
+        File.Delete(saved);
 
         StartRun(plugin, "cars", 3);
         Assert.Equal("Stop", button.Text);
@@ -39,7 +41,7 @@ public class RunTests
         Assert.Equal("users/6", Assert.Single(session.Targets).Url);
         Assert.Equal(3, plugin.FrmPlugin.Get<ProgressBar>("Progres").Value);
         Assert.Equal("Start", button.Text);
-        Assert.Contains("users/6", File.ReadAllText(Path.Combine(Application.StartupPath, "C1.json")));
+        Assert.Contains("users/6", File.ReadAllText(saved));
         plugin.PluginForm().Close();
     }
 
