@@ -151,8 +151,9 @@ namespace Obsalin
                 }
                 catch (Exception ex)
                 {
-                    App.Debug("GetDetail Error:" + target.Url + " " + ex.Message, "GratkaPlForm");
-                    Session.Logs.Add(new Log { Time = DateTime.Now, Message = target.Url + " " + ex.Message });
+                    var message = target.Url + " " + ex.Message;
+                    App.Debug("GetDetail Error:" + message, "GratkaPlForm");
+                    Session.Logs.Add(new Log { Time = DateTime.Now, Message = message });
                 }
                 Session.Targets.RemoveAt(0);
                 await Wait(cfg.IntervalDetailMin, cfg.IntervalDetailMax);
