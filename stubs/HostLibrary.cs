@@ -60,6 +60,7 @@ public class UiTexts
     public string Password { get; set; } = "Password";
     public string IsSaveOnlyHasPhone { get; set; } = "Save only leads with a phone";
     public string Interval { get; set; } = "Intervals";
+    public string GetList { get; set; } = "Get list";
     public string GetDetail { get; set; } = "Get detail";
     public string NextPage { get; set; } = "Next page";
     public string Seconds { get; set; } = "seconds";

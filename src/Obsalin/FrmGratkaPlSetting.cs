@@ -136,7 +136,7 @@ namespace Obsalin
             LblOptions.Text = curent.Options;
             IsSaveOnlyHasPhone.Text = curent.IsSaveOnlyHasPhone;
             LblInterval.Text = curent.Interval;
-            LblIntervalList.Text = curent.GetDetail;
+            LblIntervalList.Text = curent.GetList;
             LblIntervalNextPage.Text = curent.NextPage;
             LblIntervalDetail.Text = curent.GetDetail;
             LblSecond1.Text = curent.Seconds;
