@@ -15,60 +15,60 @@ namespace Obsalin
         /// property.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cc;
+        private string _about;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool cd;
+        private bool _anonymous;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ce;
+        private bool _hasPhone;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int cf;
+        private int _id;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private GratkaPlUserImages[] cg;
+        private GratkaPlUserImages[] _images;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ch;
+        private bool _isBanned;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ci;
+        private bool _isBusiness;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool cj;
+        private bool _isPhoneVisible;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string ck;
+        private string _lang;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private object cl;
+        private object _locations;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cm;
+        private string _name;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool cn;
+        private bool _nameProvided;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string co;
+        private string _phone;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private GratkaPlShowroomAddress cp;
+        private GratkaPlShowroomAddress _showroomAddress;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cq;
+        private string _verificationStatus;
 
 		public string about
 		{
 			get
 			{
-				return cc;
+				return _about;
 			}
 
 			set
 			{
-				cc = value;
+				_about = value;
 			}
 		}
 
@@ -76,12 +76,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cd;
+				return _anonymous;
 			}
 
 			set
 			{
-				cd = value;
+				_anonymous = value;
 			}
 		}
 
@@ -89,12 +89,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return ce;
+				return _hasPhone;
 			}
 
 			set
 			{
-				ce = value;
+				_hasPhone = value;
 			}
 		}
 
@@ -102,12 +102,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cf;
+				return _id;
 			}
 
 			set
 			{
-				cf = value;
+				_id = value;
 			}
 		}
 
@@ -118,12 +118,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cg;
+				return _images;
 			}
 
 			set
 			{
-				cg = value;
+				_images = value;
 			}
 		}
 
@@ -131,12 +131,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return ch;
+				return _isBanned;
 			}
 
 			set
 			{
-				ch = value;
+				_isBanned = value;
 			}
 		}
 
@@ -144,12 +144,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return ci;
+				return _isBusiness;
 			}
 
 			set
 			{
-				ci = value;
+				_isBusiness = value;
 			}
 		}
 
@@ -157,12 +157,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cj;
+				return _isPhoneVisible;
 			}
 
 			set
 			{
-				cj = value;
+				_isPhoneVisible = value;
 			}
 		}
 
@@ -170,12 +170,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return ck;
+				return _lang;
 			}
 
 			set
 			{
-				ck = value;
+				_lang = value;
 			}
 		}
 
@@ -187,12 +187,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cl;
+				return _locations;
 			}
 
 			set
 			{
-				cl = value;
+				_locations = value;
 			}
 		}
 
@@ -200,12 +200,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cm;
+				return _name;
 			}
 
 			set
 			{
-				cm = value;
+				_name = value;
 			}
 		}
 
@@ -213,12 +213,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cn;
+				return _nameProvided;
 			}
 
 			set
 			{
-				cn = value;
+				_nameProvided = value;
 			}
 		}
 
@@ -226,12 +226,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return co;
+				return _phone;
 			}
 
 			set
 			{
-				co = value;
+				_phone = value;
 			}
 		}
 
@@ -239,12 +239,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cp;
+				return _showroomAddress;
 			}
 
 			set
 			{
-				cp = value;
+				_showroomAddress = value;
 			}
 		}
 
@@ -252,12 +252,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cq;
+				return _verificationStatus;
 			}
 
 			set
 			{
-				cq = value;
+				_verificationStatus = value;
 			}
 		}
     }
@@ -266,27 +266,27 @@ namespace Obsalin
     {
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cr;
+        private string _externalId;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int cs;
+        private int _height;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private long ct;
+        private long _id;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cu;
+        private string _url;
 
 		public string external_id
 		{
 			get
 			{
-				return cr;
+				return _externalId;
 			}
 
 			set
 			{
-				cr = value;
+				_externalId = value;
 			}
 		}
 
@@ -294,12 +294,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cs;
+				return _height;
 			}
 
 			set
 			{
-				cs = value;
+				_height = value;
 			}
 		}
 
@@ -310,12 +310,12 @@ namespace Obsalin
         {
             get
             {
-                return ct;
+                return _id;
             }
 
             set
             {
-                ct = value;
+                _id = value;
             }
         }
 
@@ -323,12 +323,12 @@ namespace Obsalin
         {
             get
             {
-                return cu;
+                return _url;
             }
 
             set
             {
-                cu = value;
+                _url = value;
             }
         }
     }
@@ -337,28 +337,28 @@ namespace Obsalin
     {
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cv;
+        private string _pincode;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cw;
+        private string _addressLine1;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cx;
+        private string _addressLine2;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cy;
+        private string _locality;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cz;
+        private string _city;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string da;
+        private string _state;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string db;
+        private string _latitude;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string dc;
+        private string _longitude;
 
 		/// <summary>
 		/// Capitalised unlike its siblings. Newtonsoft.Json matches names case-insensitively by
@@ -368,12 +368,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cv;
+				return _pincode;
 			}
 
 			set
 			{
-				cv = value;
+				_pincode = value;
 			}
 		}
 
@@ -381,12 +381,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cw;
+				return _addressLine1;
 			}
 
 			set
 			{
-				cw = value;
+				_addressLine1 = value;
 			}
 		}
 
@@ -394,12 +394,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cx;
+				return _addressLine2;
 			}
 
 			set
 			{
-				cx = value;
+				_addressLine2 = value;
 			}
 		}
 
@@ -407,12 +407,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cy;
+				return _locality;
 			}
 
 			set
 			{
-				cy = value;
+				_locality = value;
 			}
 		}
 
@@ -420,12 +420,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return cz;
+				return _city;
 			}
 
 			set
 			{
-				cz = value;
+				_city = value;
 			}
 		}
 
@@ -433,12 +433,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return da;
+				return _state;
 			}
 
 			set
 			{
-				da = value;
+				_state = value;
 			}
 		}
 
@@ -450,12 +450,12 @@ namespace Obsalin
 		{
 			get
 			{
-				return db;
+				return _latitude;
 			}
 
 			set
 			{
-				db = value;
+				_latitude = value;
 			}
 		}
 
@@ -463,12 +463,12 @@ namespace Obsalin
         {
             get
             {
-                return dc;
+                return _longitude;
             }
 
             set
             {
-                dc = value;
+                _longitude = value;
             }
         }
     }
