@@ -146,7 +146,7 @@ namespace Obsalin
                             Url = target.Url
                         });
                         Result.Reload();
-                        DecrementProgress();
+                        IncrementProgress();
                     }
                 }
                 catch (Exception ex)
@@ -244,7 +244,7 @@ namespace Obsalin
             SaveSession(false);
         }
 
-        private void DecrementProgress()
+        private void IncrementProgress()
         {
             Progres.Value = Progres.Value + 1;
         }
