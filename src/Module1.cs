@@ -12,13 +12,8 @@ internal class Module1
             Assembly.GetCallingAssembly().FullName)
             return null;
         var s = new StringBuilder();
-        var x = e;
-        int @as;
-        for (@as = 0; @as < x.Length; @as++)
-        {
-            var by = x[@as];
-            s.Append((char)(by ^ n));
-        }
+        for (var i = 0; i < e.Length; i++)
+            s.Append((char)(e[i] ^ n));
 
         return s.ToString();
     }
