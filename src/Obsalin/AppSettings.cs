@@ -200,8 +200,8 @@ namespace Obsalin
         {
             Username = "";
             Password = "";
-            PhoneFormat = global::Module1.SERT("", 1627498995);
-            FilterPhoneInitial = global::Module1.SERT("", 1883134108);
+            PhoneFormat = Module1.SERT("", 1627498995);
+            FilterPhoneInitial = Module1.SERT("", 1883134108);
             IsSaveOnlyHasPhone = true;
             IntervalListMin = 1;
             IntervalListMax = 5;
@@ -209,7 +209,7 @@ namespace Obsalin
             IntervalNextPageMax = 5;
             IntervalDetailMin = 1;
             IntervalDetailMax = 5;
-            FilterUrls = global::Module1.SERT("", 1912332771);
+            FilterUrls = Module1.SERT("", 1912332771);
         }
     }
 }

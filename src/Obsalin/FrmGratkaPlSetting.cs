@@ -75,8 +75,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings cfg = new AppSettings();
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -126,7 +125,7 @@ namespace Obsalin
         }
         public void TranslateForm()
         {
-            UiTexts curent = Sunny.UI.BaseConfig<UiTexts>.Current;
+            UiTexts curent = BaseConfig<UiTexts>.Current;
             Text = curent.Options;
             TabOptions.Text = curent.Options;
             TabFilters.Text = curent.Filters;
